@@ -47,7 +47,11 @@ namespace AssetsTools.NET
                 int classId = r.I32();
                 r.Pos += 3 + (classId == (int)AssetClassID.MonoBehaviour ? 32 : 16);
                 types.Add(TypeTreeNode.ReadTree(r, classId));
-                if (format >= 21) r.Pos += 4 * r.I32();
+                if (format >= 21)
+                {
+                    int dependencies = r.I32();
+                    r.Pos += 4 * dependencies;
+                }
             }
             for (int i = r.I32(); i > 0; i--)
             {
