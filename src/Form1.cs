@@ -29,7 +29,7 @@ namespace DaldaDor
         private static bool boyut = true;
         private bool isDragging = false;
         private Point startPoint;
-        string linkUrl = "https://raw.githubusercontent.com/ZendeDex/Links/refs/heads/main/links.txt";
+        string linkUrl = Environment.GetEnvironmentVariable("DALDADOR_LINKS_URL") ?? "https://raw.githubusercontent.com/ZendeDex/Links/refs/heads/main/links.txt";
         static List<(string, string)> collectionArray = new List<(string, string)>();
         private static readonly HttpClient _httpClient = new HttpClient();
         private System.ComponentModel.IContainer components = null;
