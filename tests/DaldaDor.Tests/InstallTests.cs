@@ -18,15 +18,12 @@ namespace DaldaDor.Tests
         static List<string> Install(string folder, string button = "steamButton")
         {
             using (new LinkList(Links))
-            using (var form = new Form1())
+            using (var form = Ui.Start(out _))
             {
-                var path = Ui.Get<TextBox>(form, "dosyakonumu");
                 var progress = Ui.Get<ProgressBar>(form, "progressBar1");
                 return Ui.Answering(() =>
                 {
-                    form.Show();
-                    Ui.Pump(() => path.Text != "");
-                    path.Text = folder;
+                    Ui.Get<TextBox>(form, "dosyakonumu").Text = folder;
                     Ui.Get<Button>(form, button).PerformClick();
                     Ui.Pump(() => !progress.Visible);
                 });

@@ -1,4 +1,3 @@
-using System;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -8,23 +7,11 @@ namespace DaldaDor.Tests
 {
     public class LinkTests
     {
-        static Form1 Loaded(out System.Collections.Generic.List<string> messages)
-        {
-            var form = new Form1();
-            var path = Ui.Get<TextBox>(form, "dosyakonumu");
-            messages = Ui.Answering(() =>
-            {
-                form.Show();
-                Ui.Pump(() => path.Text != "");
-            });
-            return form;
-        }
-
         [Fact]
         public void GetLinksReadsTheZeroBasedLine()
         {
             using (var list = new LinkList("zero\none\ntwo"))
-            using (var form = Loaded(out _))
+            using (var form = Ui.Start(out _))
             {
                 string Line(string url, int number)
                 {
@@ -47,7 +34,7 @@ namespace DaldaDor.Tests
         public void SponsorImageWidensTheWindow()
         {
             using (new LinkList())
-            using (var form = Loaded(out var messages))
+            using (var form = Ui.Start(out var messages))
             {
                 Assert.Empty(messages);
                 Assert.Equal(1340, form.Width);
@@ -55,7 +42,7 @@ namespace DaldaDor.Tests
             }
 
             using (new LinkList("{root}0\n{root}1\n{root}2\n{root}missing.png\n"))
-            using (var form = Loaded(out var messages))
+            using (var form = Ui.Start(out var messages))
             {
                 Assert.StartsWith("Sponsor görseli yüklenemedi: ", Assert.Single(messages));
                 Assert.Equal(1070, form.Width);

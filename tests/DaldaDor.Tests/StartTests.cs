@@ -11,16 +11,10 @@ namespace DaldaDor.Tests
         public void StartsWithTitleAndWorkingDirectory()
         {
             using (new LinkList())
-            using (var form = new Form1())
+            using (var form = Ui.Start(out _))
             {
-                var path = Ui.Get<TextBox>(form, "dosyakonumu");
-                Ui.Answering(() =>
-                {
-                    form.Show();
-                    Ui.Pump(() => path.Text != "");
-                });
                 Assert.Equal("DAVE THE DIVER Türkçe Yama V1", form.Text);
-                Assert.Equal(Directory.GetCurrentDirectory(), path.Text);
+                Assert.Equal(Directory.GetCurrentDirectory(), Ui.Get<TextBox>(form, "dosyakonumu").Text);
             }
         }
 
@@ -28,14 +22,8 @@ namespace DaldaDor.Tests
         public void DragsMinimizesAndCloses()
         {
             using (new LinkList())
-            using (var form = new Form1())
+            using (var form = Ui.Start(out _))
             {
-                var path = Ui.Get<TextBox>(form, "dosyakonumu");
-                Ui.Answering(() =>
-                {
-                    form.Show();
-                    Ui.Pump(() => path.Text != "");
-                });
                 form.Location = new Point(100, 100);
                 Ui.Raise(form, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
                 Ui.Raise(form, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 30, 25, 0));

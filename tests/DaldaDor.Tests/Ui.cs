@@ -25,6 +25,19 @@ namespace DaldaDor.Tests
 
         public static void Raise(Control control, string onEvent, EventArgs args) => typeof(Control).GetMethod(onEvent, Any).Invoke(control, new object[] { args });
 
+        /// <summary>Creates and shows Form1 as Program.Main does, and waits until it has loaded.</summary>
+        public static Form1 Start(out List<string> messages)
+        {
+            var form = new Form1();
+            var path = Get<TextBox>(form, "dosyakonumu");
+            messages = Answering(() =>
+            {
+                form.Show();
+                Pump(() => path.Text != "");
+            });
+            return form;
+        }
+
         /// <summary>Runs the action while each message box that opens is closed; returns their texts.</summary>
         public static List<string> Answering(Action action)
         {
