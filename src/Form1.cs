@@ -453,9 +453,9 @@ namespace DaldaDor
         }
 
         /// <summary>
-        /// Returns true only when the folder exists, an exe with this name is somewhere beneath it,
-        /// and that exe is at least dosyaBoyutu bytes. The first exe the search returns is the one
-        /// checked.
+        /// Returns true only when the folder exists, an exe with this name is directly in it, and
+        /// that exe is at least dosyaBoyutu bytes. A folder above the game does not count, since
+        /// the install writes below the folder it checks.
         /// </summary>
         private bool oyunKontrol(string fileName, string exe, int dosyaBoyutu)
         {
@@ -467,7 +467,7 @@ namespace DaldaDor
                 return false;
             }
 
-            var exePath = Directory.GetFiles(fileName, exe, SearchOption.AllDirectories).FirstOrDefault();
+            var exePath = Directory.GetFiles(fileName, exe, SearchOption.TopDirectoryOnly).FirstOrDefault();
             if (string.IsNullOrEmpty(exePath))
             {
                 boyut = false;
