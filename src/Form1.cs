@@ -476,13 +476,11 @@ namespace DaldaDor
 
             FileInfo fileInfo = new FileInfo(exePath);
 
-            // A too-small exe fails the check but leaves boyut unchanged.
+            // A too-small exe fails the check and sets boyut back to true, whatever an earlier
+            // check left in it.
             if (fileInfo.Length < dosyaBoyutu)
             {
-                if (boyut)
-                {
-                    boyut = true;
-                }
+                boyut = true;
                 return false;
             }
 

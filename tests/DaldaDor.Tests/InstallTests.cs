@@ -52,7 +52,6 @@ namespace DaldaDor.Tests
         [Fact]
         public void RefusesAFolderWithoutTheGame()
         {
-            Ui.Set(null, "boyut", true);
             string small = Game.Make();
             File.WriteAllBytes(Path.Combine(small, "DaveTheDiver.exe"), new byte[614399]);
             string noExe = Game.Make();
