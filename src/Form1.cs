@@ -862,6 +862,8 @@ namespace DaldaDor
             this.progressBar1.Visible = true;
             this.progressBar1.Minimum = 0;
             this.progressBar1.Maximum = 100;
+            // w never lowers the bar, so a new run sets it back to zero itself.
+            this.progressBar1.Value = 0;
             w(0);
 
             // The check uses the text box path instead of gameRootDir. The button handlers pass
