@@ -512,7 +512,7 @@ namespace DaldaDor
                 }
             }
         }
-        private void steamButton_Click(object sender, EventArgs e)
+        private async void steamButton_Click(object sender, EventArgs e)
         {
             var files = new string[]
             {
@@ -529,13 +529,14 @@ namespace DaldaDor
             int exeboyut = 614400;
             // Downloader2 is called here with isBase64Encoded and showEndMessage both false, so it
             // contains no await. It runs to completion before Downloader starts, so the catalog is
-            // in place first. Both methods check the game folder separately.
-            Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false);
+            // in place first; if it could not be written, nothing is patched. Both methods check
+            // the game folder separately.
+            if (!await Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
             // The returned task is not awaited, so the click handler returns while patching
             // continues on the UI thread.
             Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true);
         }
-        private void epicButton_Click(object sender, EventArgs e)
+        private async void epicButton_Click(object sender, EventArgs e)
         {
 
             var files = new string[]
@@ -547,10 +548,10 @@ namespace DaldaDor
 
             string exeIsmi = "DaveTheDiver.exe";
             int exeboyut = 614400;
-            Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false);
+            if (!await Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
             Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true);
         }
-        private void gamepassButton_Click(object sender, EventArgs e)
+        private async void gamepassButton_Click(object sender, EventArgs e)
         {
             var files = new string[]
             {
@@ -559,7 +560,7 @@ namespace DaldaDor
             collectionArray.Add(("",""));
             string exeIsmi = "DaveTheDiver.exe";
             int exeboyut = 614400;
-            Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false);
+            if (!await Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
             Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true);
 
         }
@@ -737,10 +738,12 @@ namespace DaldaDor
         /// folders, and "DaldaDor." is removed from its name. For example
         /// "DaveTheDiver_Data//StreamingAssets//aa//DaldaDor.catalog.json" is read from resource
         /// "DaldaDor.catalog.json" and written to
-        /// DaveTheDiver_Data/StreamingAssets/aa/catalog.json.
+        /// DaveTheDiver_Data/StreamingAssets/aa/catalog.json. The result is false when a file
+        /// could not be written, so that the caller patches no bundles against the old catalog.
         /// </summary>
-        async void Downloader2(string[] resourceNames, string exeIsmi, int exeboyut, List<(string, string)> collectionArray, bool isBase64Encoded, bool showEndMessage)
+        async Task<bool> Downloader2(string[] resourceNames, string exeIsmi, int exeboyut, List<(string, string)> collectionArray, bool isBase64Encoded, bool showEndMessage)
         {
+            bool allWritten = true;
             if (oyunKontrol(dosyakonumu.Text, exeIsmi, exeboyut))
             {
                 var assembly = Assembly.GetExecutingAssembly();
@@ -824,7 +827,8 @@ namespace DaldaDor
                         {
                             MessageBox.Show("Erişim reddedildi. Bu hatayı almaya devam ediyorsanız discorddan ulaşın. Hata: " + ex.Message, "Solmevo Çeviri");
                             // An error on one file is reported and the remaining files are still
-                            // copied.
+                            // copied; the result tells the caller.
+                            allWritten = false;
                             continue;
                         }
                     }
@@ -846,6 +850,7 @@ namespace DaldaDor
                 string txt = boyut ? "1: Oyun bulunamadı!" : "2: Oyun bulunamadı!";
                 MessageBox.Show(txt, "Solmevo Çeviri");
             }
+            return allWritten;
         }
 
 
