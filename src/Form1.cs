@@ -28,6 +28,7 @@ namespace DaldaDor
     {
         private static bool boyut = true;
         private bool isDragging = false;
+        private bool isInstalling = false;
         private Point startPoint;
         string linkUrl = Environment.GetEnvironmentVariable("DALDADOR_LINKS_URL") ?? "https://raw.githubusercontent.com/ZendeDex/Links/refs/heads/main/links.txt";
         static List<(string, string)> collectionArray = new List<(string, string)>();
@@ -514,6 +515,8 @@ namespace DaldaDor
         }
         private async void steamButton_Click(object sender, EventArgs e)
         {
+            // w lets clicks through while an install runs; such a click starts no second run.
+            if (isInstalling) return;
             var files = new string[]
             {
                 "DaveTheDiver_Data//StreamingAssets//aa//DaldaDor.catalog.json",
@@ -533,12 +536,14 @@ namespace DaldaDor
             // the game folder separately.
             if (!await Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
             // The returned task is not awaited, so the click handler returns while patching
-            // continues on the UI thread.
-            Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true);
+            // continues on the UI thread. isInstalling is cleared when it ends, however it ends.
+            isInstalling = true;
+            Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
         }
         private async void epicButton_Click(object sender, EventArgs e)
         {
 
+            if (isInstalling) return;
             var files = new string[]
             {
                 "DaveTheDiver_Data//StreamingAssets//aa//DaldaDor.catalog.json",
@@ -549,10 +554,12 @@ namespace DaldaDor
             string exeIsmi = "DaveTheDiver.exe";
             int exeboyut = 614400;
             if (!await Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
-            Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true);
+            isInstalling = true;
+            Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
         }
         private async void gamepassButton_Click(object sender, EventArgs e)
         {
+            if (isInstalling) return;
             var files = new string[]
             {
                 "DaveTheDiver_Data//StreamingAssets//aa//DaldaDor.catalog.json",
@@ -561,7 +568,8 @@ namespace DaldaDor
             string exeIsmi = "DaveTheDiver.exe";
             int exeboyut = 614400;
             if (!await Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
-            Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true);
+            isInstalling = true;
+            Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
 
         }
 
