@@ -515,7 +515,8 @@ namespace DaldaDor
         }
         private async void steamButton_Click(object sender, EventArgs e)
         {
-            // w lets clicks through while an install runs; such a click starts no second run.
+            // SetProgress lets clicks through while an install runs; such a click starts no second
+            // run.
             if (isInstalling) return;
             var files = new string[]
             {
@@ -875,9 +876,9 @@ namespace DaldaDor
             this.progressBar1.Visible = true;
             this.progressBar1.Minimum = 0;
             this.progressBar1.Maximum = 100;
-            // w never lowers the bar, so a new run sets it back to zero itself.
+            // SetProgress never lowers the bar, so a new run sets it back to zero itself.
             this.progressBar1.Value = 0;
-            w(0);
+            SetProgress(0);
 
             // The check uses the text box path instead of gameRootDir. The button handlers pass
             // the same text, so the two are equal there.
@@ -900,7 +901,7 @@ namespace DaldaDor
             }
 
             AssetsManager am = new AssetsManager();
-            w(20);
+            SetProgress(20);
 
             // classdata.tpk embedded resource
             using (var packStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("DaldaDor.classdata.tpk"))
@@ -913,7 +914,7 @@ namespace DaldaDor
                 }
                 am.LoadClassPackage(packStream);
             }
-            w(40);
+            SetProgress(40);
 
             // fileIndex build
             var groups = list
@@ -945,7 +946,7 @@ namespace DaldaDor
                         // groups the first starts at 40 and the second at 70, which is capped to
                         // 60. Later steps add +10, +20 and +25, capped at 85, 90 and 95.
                         int pct = 40 + (int)Math.Round((double)done / total * 60.0);
-                        w(Math.Min(pct, 60));
+                        SetProgress(Math.Min(pct, 60));
 
                         if (!string.IsNullOrEmpty(group.Key.Unity3DBundle))
                         {
@@ -1002,7 +1003,7 @@ namespace DaldaDor
                                         am.LoadClassDatabaseFromPackage(unity);
                                         loadedClassDbVersions.Add(unity);
                                     }
-                                    w(Math.Min(pct + 10, 85));
+                                    SetProgress(Math.Min(pct + 10, 85));
 
                                     foreach (var info in group)
                                     {
@@ -1063,7 +1064,7 @@ namespace DaldaDor
                                         assetInfo.Replacer = new ContentReplacerFromBuffer(rawData);
                                     }
 
-                                    w(Math.Min(pct + 20, 90));
+                                    SetProgress(Math.Min(pct + 20, 90));
 
                                     // The modified inner assets file has to be attached to its
                                     // bundle directory entry before the bundle is written. Without
@@ -1075,9 +1076,9 @@ namespace DaldaDor
                                     // temp file is copied over the original only after both files
                                     // are closed.
                                     string tempOut = Path.Combine(rootDir, group.Key.Unity3DBundle + "_Solmevo.uncompressed");
-                                    using (var w1 = new AssetsFileWriter(tempOut))
+                                    using (var writer = new AssetsFileWriter(tempOut))
                                     {
-                                        bundleFile.Write(w1, 0L);
+                                        bundleFile.Write(writer, 0L);
                                     }
 
                                     // Both files must be closed before File.Copy, or the copy onto
@@ -1086,7 +1087,7 @@ namespace DaldaDor
                                     resInst.file.Close();
                                     bundleInst.file.Close();
 
-                                    w(Math.Min(pct + 25, 95));
+                                    SetProgress(Math.Min(pct + 25, 95));
 
                                     File.Copy(tempOut, bundlePath, true);
                                     File.Delete(tempOut);
@@ -1121,7 +1122,7 @@ namespace DaldaDor
                                     am.LoadClassDatabaseFromPackage(unity);
                                     loadedClassDbVersions.Add(unity);
                                 }
-                                w(Math.Min(pct + 10, 85));
+                                SetProgress(Math.Min(pct + 10, 85));
 
                                 foreach (var info in group)
                                 {
@@ -1171,19 +1172,19 @@ namespace DaldaDor
                                     assetInfo.Replacer = new ContentReplacerFromBuffer(rawData);
                                 }
 
-                                w(Math.Min(pct + 20, 90));
+                                SetProgress(Math.Min(pct + 20, 90));
 
                                 // Loose assets files follow the same pattern: write to a
                                 // ".Solmevo" temp file, close the source, then overwrite.
                                 string tempOut = assetsPath + ".Solmevo";
-                                using (var w1 = new AssetsFileWriter(tempOut))
+                                using (var writer = new AssetsFileWriter(tempOut))
                                 {
-                                    assetsInst.file.Write(w1, 0L);
+                                    assetsInst.file.Write(writer, 0L);
                                 }
 
                                 assetsInst.file.Close();
 
-                                w(Math.Min(pct + 25, 95));
+                                SetProgress(Math.Min(pct + 25, 95));
 
                                 File.Copy(tempOut, assetsPath, true);
                                 File.Delete(tempOut);
@@ -1195,11 +1196,11 @@ namespace DaldaDor
                         }
 
                         done++;
-                        // Progress after a group uses a base of 20 instead of 40. Because w never
-                        // lowers the bar, a value below the current one has no effect. With two
+                        // Progress after a group uses a base of 20 instead of 40. Because SetProgress
+                        // never lowers the bar, a value below the current one has no effect. With two
                         // groups, the first finished group gives 50 and the second gives 80.
                         int pct2 = 20 + (int)Math.Round((double)done / total * 60.0);
-                        w(Math.Min(pct2, 95));
+                        SetProgress(Math.Min(pct2, 95));
                     }
                     catch (Exception ex)
                     {
@@ -1219,7 +1220,7 @@ namespace DaldaDor
                 GC.WaitForPendingFinalizers();
             }
 
-            w(100);
+            SetProgress(100);
 
             if (showEndMessage)
             {
@@ -1350,11 +1351,11 @@ namespace DaldaDor
         /// a later step is ignored. DoEvents lets the window repaint while the patching runs on the
         /// UI thread.
         /// </summary>
-        private void w(int v)
+        private void SetProgress(int value)
         {
-            v = Math.Max(progressBar1.Minimum, Math.Min(v, progressBar1.Maximum));
-            if (v < progressBar1.Value) v = progressBar1.Value;
-            progressBar1.Value = v;
+            value = Math.Max(progressBar1.Minimum, Math.Min(value, progressBar1.Maximum));
+            if (value < progressBar1.Value) value = progressBar1.Value;
+            progressBar1.Value = value;
             progressBar1.Refresh();
             System.Windows.Forms.Application.DoEvents();
         }
