@@ -462,8 +462,8 @@ namespace DaldaDor
         {
             if (!Directory.Exists(fileName))
             {
-                // boyut becomes false when the folder or exe is missing. Downloader2 then shows
-                // the "2:" message, and otherwise the "1:" message.
+                // boyut becomes false when the folder or exe is missing. CopyEmbeddedFiles then
+                // shows the "2:" message, and otherwise the "1:" message.
                 boyut = false;
                 return false;
             }
@@ -524,22 +524,22 @@ namespace DaldaDor
             };
 
             // collectionArray is static and gains one empty pair per click. Empty pairs never
-            // trigger the rename in Downloader2.
+            // trigger the rename in CopyEmbeddedFiles.
             collectionArray.Add(("", ""));
 
             string exeIsmi = "DaveTheDiver.exe";
             // 614400 bytes is 600 * 1024, which is 600 KiB. This is the minimum size of
             // DaveTheDiver.exe for the folder to count as the game.
             int exeboyut = 614400;
-            // Downloader2 is called here with isBase64Encoded and showEndMessage both false, so it
-            // contains no await. It runs to completion before Downloader starts, so the catalog is
-            // in place first; if it could not be written, nothing is patched. Both methods check
-            // the game folder separately.
-            if (!await Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
+            // CopyEmbeddedFiles is called here with isBase64Encoded and showEndMessage both false,
+            // so it contains no await. It runs to completion before PatchAssets starts, so the
+            // catalog is in place first; if it could not be written, nothing is patched. Both
+            // methods check the game folder separately.
+            if (!await CopyEmbeddedFiles(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
             // The returned task is not awaited, so the click handler returns while patching
             // continues on the UI thread. isInstalling is cleared when it ends, however it ends.
             isInstalling = true;
-            Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
+            PatchAssets(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
         }
         private async void epicButton_Click(object sender, EventArgs e)
         {
@@ -554,9 +554,9 @@ namespace DaldaDor
 
             string exeIsmi = "DaveTheDiver.exe";
             int exeboyut = 614400;
-            if (!await Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
+            if (!await CopyEmbeddedFiles(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
             isInstalling = true;
-            Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
+            PatchAssets(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
         }
         private async void gamepassButton_Click(object sender, EventArgs e)
         {
@@ -568,9 +568,9 @@ namespace DaldaDor
             collectionArray.Add(("",""));
             string exeIsmi = "DaveTheDiver.exe";
             int exeboyut = 614400;
-            if (!await Downloader2(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
+            if (!await CopyEmbeddedFiles(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
             isInstalling = true;
-            Downloader(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
+            PatchAssets(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
 
         }
 
@@ -750,7 +750,7 @@ namespace DaldaDor
         /// DaveTheDiver_Data/StreamingAssets/aa/catalog.json. The result is false when a file
         /// could not be written, so that the caller patches no bundles against the old catalog.
         /// </summary>
-        async Task<bool> Downloader2(string[] resourceNames, string exeIsmi, int exeboyut, List<(string, string)> collectionArray, bool isBase64Encoded, bool showEndMessage)
+        async Task<bool> CopyEmbeddedFiles(string[] resourceNames, string exeIsmi, int exeboyut, List<(string, string)> collectionArray, bool isBase64Encoded, bool showEndMessage)
         {
             bool allWritten = true;
             if (oyunKontrol(dosyakonumu.Text, exeIsmi, exeboyut))
@@ -870,7 +870,7 @@ namespace DaldaDor
         /// </summary>
         private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<AssetsFileInstance, Dictionary<string, AssetFileInfo>> _nameCache = new System.Runtime.CompilerServices.ConditionalWeakTable<AssetsFileInstance, Dictionary<string, AssetFileInfo>>();
 
-        async Task Downloader(string gameRootDir, string dataDirName, string exeIsmi, int exeBoyut, AssetReplaceInfo[] list, bool hasCatalog, bool isBase64Encoded, bool showEndMessage)
+        async Task PatchAssets(string gameRootDir, string dataDirName, string exeIsmi, int exeBoyut, AssetReplaceInfo[] list, bool hasCatalog, bool isBase64Encoded, bool showEndMessage)
         {
             // Progress bar başlangıç
             this.progressBar1.Visible = true;
