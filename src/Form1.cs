@@ -31,7 +31,7 @@ namespace DaldaDor
         private bool isInstalling = false;
         private Point startPoint;
         string linkUrl = Environment.GetEnvironmentVariable("DALDADOR_LINKS_URL") ?? "https://raw.githubusercontent.com/ZendeDex/Links/refs/heads/main/links.txt";
-        static List<(string, string)> collectionArray = new List<(string, string)>();
+        static List<(string, string)> outputRenames = new List<(string, string)>();
         private static readonly HttpClient _httpClient = new HttpClient();
         private System.ComponentModel.IContainer components = null;
         // oyunun oynatabilmesi için eklediğimiz dosyaların düzenlendiği yer.
@@ -359,10 +359,10 @@ namespace DaldaDor
 
             // The splash form stays visible for two seconds and blocks the UI thread, before the
             // main form is even initialized.
-            Form2 sp = new Form2();
-            sp.Show();
+            Form2 splash = new Form2();
+            splash.Show();
             Thread.Sleep(2000);
-            sp.Hide();
+            splash.Hide();
 
             this.MouseMove += Form1_MouseMove;
             this.MouseDown += Form1_MouseDown;
@@ -458,9 +458,9 @@ namespace DaldaDor
         /// that exe is at least dosyaBoyutu bytes. A folder above the game does not count, since
         /// the install writes below the folder it checks.
         /// </summary>
-        private bool oyunKontrol(string fileName, string exe, int dosyaBoyutu)
+        private bool oyunKontrol(string folder, string exe, int dosyaBoyutu)
         {
-            if (!Directory.Exists(fileName))
+            if (!Directory.Exists(folder))
             {
                 // boyut becomes false when the folder or exe is missing. CopyEmbeddedFiles then
                 // shows the "2:" message, and otherwise the "1:" message.
@@ -468,7 +468,7 @@ namespace DaldaDor
                 return false;
             }
 
-            var exePath = Directory.GetFiles(fileName, exe, SearchOption.TopDirectoryOnly).FirstOrDefault();
+            var exePath = Directory.GetFiles(folder, exe, SearchOption.TopDirectoryOnly).FirstOrDefault();
             if (string.IsNullOrEmpty(exePath))
             {
                 boyut = false;
@@ -523,9 +523,9 @@ namespace DaldaDor
                 "DaveTheDiver_Data//StreamingAssets//aa//DaldaDor.catalog.json",
             };
 
-            // collectionArray is static and gains one empty pair per click. Empty pairs never
+            // outputRenames is static and gains one empty pair per click. Empty pairs never
             // trigger the rename in CopyEmbeddedFiles.
-            collectionArray.Add(("", ""));
+            outputRenames.Add(("", ""));
 
             string exeIsmi = "DaveTheDiver.exe";
             // 614400 bytes is 600 * 1024, which is 600 KiB. This is the minimum size of
@@ -535,7 +535,7 @@ namespace DaldaDor
             // so it contains no await. It runs to completion before PatchAssets starts, so the
             // catalog is in place first; if it could not be written, nothing is patched. Both
             // methods check the game folder separately.
-            if (!await CopyEmbeddedFiles(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
+            if (!await CopyEmbeddedFiles(files, exeIsmi, exeboyut, outputRenames, false, false)) return;
             // The returned task is not awaited, so the click handler returns while patching
             // continues on the UI thread. isInstalling is cleared when it ends, however it ends.
             isInstalling = true;
@@ -550,11 +550,11 @@ namespace DaldaDor
                 "DaveTheDiver_Data//StreamingAssets//aa//DaldaDor.catalog.json",
             };
 
-            collectionArray.Add(("", ""));
+            outputRenames.Add(("", ""));
 
             string exeIsmi = "DaveTheDiver.exe";
             int exeboyut = 614400;
-            if (!await CopyEmbeddedFiles(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
+            if (!await CopyEmbeddedFiles(files, exeIsmi, exeboyut, outputRenames, false, false)) return;
             isInstalling = true;
             PatchAssets(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
         }
@@ -565,10 +565,10 @@ namespace DaldaDor
             {
                 "DaveTheDiver_Data//StreamingAssets//aa//DaldaDor.catalog.json",
             };
-            collectionArray.Add(("",""));
+            outputRenames.Add(("",""));
             string exeIsmi = "DaveTheDiver.exe";
             int exeboyut = 614400;
-            if (!await CopyEmbeddedFiles(files, exeIsmi, exeboyut, collectionArray, false, false)) return;
+            if (!await CopyEmbeddedFiles(files, exeIsmi, exeboyut, outputRenames, false, false)) return;
             isInstalling = true;
             PatchAssets(dosyakonumu.Text, "DaveTheDiver_Data", exeIsmi, exeboyut, ReplaceList, false, false, true).ContinueWith(t => isInstalling = false);
 
@@ -750,7 +750,7 @@ namespace DaldaDor
         /// DaveTheDiver_Data/StreamingAssets/aa/catalog.json. The result is false when a file
         /// could not be written, so that the caller patches no bundles against the old catalog.
         /// </summary>
-        async Task<bool> CopyEmbeddedFiles(string[] resourceNames, string exeIsmi, int exeboyut, List<(string, string)> collectionArray, bool isBase64Encoded, bool showEndMessage)
+        async Task<bool> CopyEmbeddedFiles(string[] resourceNames, string exeIsmi, int exeboyut, List<(string, string)> outputRenames, bool isBase64Encoded, bool showEndMessage)
         {
             bool allWritten = true;
             if (oyunKontrol(dosyakonumu.Text, exeIsmi, exeboyut))
@@ -802,7 +802,7 @@ namespace DaldaDor
                             // A pair whose second item equals the cleaned name renames the output,
                             // replacing the second item with the first. Pairs with an empty item
                             // are ignored.
-                            var matchingItem = collectionArray.FirstOrDefault(s => s.Item2 == cleanedResourceName);
+                            var matchingItem = outputRenames.FirstOrDefault(s => s.Item2 == cleanedResourceName);
                             if (!string.IsNullOrEmpty(matchingItem.Item1) && !string.IsNullOrEmpty(matchingItem.Item2) && outputFileName.Contains(matchingItem.Item2))
                             {
                                 outputFileName = outputFileName.Replace(matchingItem.Item2, matchingItem.Item1);
@@ -1242,15 +1242,15 @@ namespace DaldaDor
         private static AssetFileInfo FindByNameScan(AssetsTools.NET.Extra.AssetsManager am,
                                             AssetsTools.NET.Extra.AssetsFileInstance inst,
                                             IEnumerable<string> names,
-                                            string pathIdGet,
-                                            string pathIdText)
+                                            string pathIdText,
+                                            string assetName)
         {
             // normalize requested pathId, eğer "0" veya boş olabilir -> validation yapılmayacak ise null gönder
             long pid;
             // When a numeric path id is given, the lookup goes by id and the name scan is skipped.
             // The asset at that id is returned whether or not its m_Name matches. Null comes back
             // only when the id is absent or reading its base field throws.
-            if (!string.IsNullOrEmpty(pathIdGet) && long.TryParse(pathIdGet, out pid))
+            if (!string.IsNullOrEmpty(pathIdText) && long.TryParse(pathIdText, out pid))
             {
                 var info = inst.file.GetAssetInfo(pid);
                 if (info == null) return null;
@@ -1263,7 +1263,7 @@ namespace DaldaDor
                         string got = Normalize(baseField["m_Name"].AsString);
                         // The name compared here is the last argument. Both callers pass the asset
                         // name there.
-                        string want = Normalize(pathIdText);
+                        string want = Normalize(assetName);
                         if (string.Equals(got, want, StringComparison.OrdinalIgnoreCase) ||
                             string.Equals(got + ".asset", want, StringComparison.OrdinalIgnoreCase))
                         {
