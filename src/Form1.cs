@@ -733,8 +733,7 @@ namespace DaldaDor
             }
 
 
-            string base64Encoded = Convert.ToBase64String(data);
-            jsonObj["m_ExtraDataString"] = base64Encoded;
+            jsonObj["m_ExtraDataString"] = Convert.ToBase64String(data);
 
 
             // The file is saved as compact JSON. All other content stays the same, but whitespace
@@ -1014,8 +1013,7 @@ namespace DaldaDor
                                         // empty text makes the lookup fall back to the name scan.
                                         if (info.isReqPathID)
                                         {
-                                            var fetched = await this.GetLinks(this.linkUrl, info.pathIdLineNum);
-                                            pathIdText = fetched ?? "";
+                                            pathIdText = await this.GetLinks(this.linkUrl, info.pathIdLineNum) ?? "";
                                         }
 
                                         // Raw data is cached by .dat name, so an entry listed more
@@ -1130,8 +1128,7 @@ namespace DaldaDor
                                     string pathIdText = "";
                                     if (info.isReqPathID)
                                     {
-                                        var fetched = await this.GetLinks(this.linkUrl, info.pathIdLineNum);
-                                        pathIdText = fetched ?? "";
+                                        pathIdText = await this.GetLinks(this.linkUrl, info.pathIdLineNum) ?? "";
                                     }
 
                                     if (!rawCache.TryGetValue(info.RawDatFile, out var rawData))
@@ -1422,26 +1419,26 @@ namespace DaldaDor
         //Bu butonlar tıklanınca hangi linklere gideceklerini belirliyor.
         private async void discordlogo_Click(object sender, EventArgs e)
         {
-            int lineNum = 0; string link;
-            if (!string.IsNullOrEmpty(link = await GetLinks(linkUrl, lineNum))) OpenLink(link);
+            string link;
+            if (!string.IsNullOrEmpty(link = await GetLinks(linkUrl, 0))) OpenLink(link);
 
         }
         private async void youtubelogo_Click(object sender, EventArgs e)
         {
-            int lineNum = 1; string link;
-            if (!string.IsNullOrEmpty(link = await GetLinks(linkUrl, lineNum))) OpenLink(link);
+            string link;
+            if (!string.IsNullOrEmpty(link = await GetLinks(linkUrl, 1))) OpenLink(link);
 
         }
         private async void sitelogo_Click(object sender, EventArgs e)
         {
-            int lineNum = 2; string link;
-            if (!string.IsNullOrEmpty(link = await GetLinks(linkUrl, lineNum))) OpenLink(link);
+            string link;
+            if (!string.IsNullOrEmpty(link = await GetLinks(linkUrl, 2))) OpenLink(link);
 
         }
         private async void sponsorPictureBox_Click(object sender, EventArgs e)
         {
-            int lineNum = 4; string link;
-            if (!string.IsNullOrEmpty(link = await GetLinks(linkUrl, lineNum))) OpenLink(link);
+            string link;
+            if (!string.IsNullOrEmpty(link = await GetLinks(linkUrl, 4))) OpenLink(link);
         }
 
         protected override void Dispose(bool disposing)
